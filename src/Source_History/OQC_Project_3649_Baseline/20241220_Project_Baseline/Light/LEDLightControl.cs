@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+using CommonLibrary;
+
+namespace Light
+{
+    public partial class LEDLightControl : BaseUserControl
+    {
+        public LEDLightControl()
+        {
+            InitializeComponent();
+        }
+    }
+}
