@@ -15,6 +15,8 @@ namespace Light
         {
             InitializeComponent();
             grdLightControl.AutoGenerateColumns = false;
+            // Mono raises CellValidated before it stores the typed value: validate once more when the edit has ended.
+            grdLightControl.CellEndEdit += grdLightControl_CellValidated;
             Light.Instance.LightControlInforList.Clear();
 
             foreach (LightInfo info in StageLights.Instance.AllLightInfo)
