@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -74,6 +75,36 @@ namespace Light.Tests
             double usedHours = (double)DatabaseRow(coaxial)["Used_Hours"];
             Assert.InRange(usedHours, 2 / 3600.0, 10 / 3600.0);
             LightWindow.Run(() => Assert.Equal(Math.Round(usedHours, 3), (double)GridRow(LightWindow.Find<DataGridView>("grdOpticLifeTime"), coaxial).Cells["colUsedHours"].Value));
+
+            // A reset while the light is on counts from the reset on.
+            Light.Instance.SetIntensity(IlluminationTypes.Coaxial, IlluminationColors.White, 50, 0, 0);
+            Thread.Sleep(2000);
+            ResetLifeTime(coaxial, "10000", "0", "90");
+            LightWindow.Run(() => LightWindow.Find<Button>("btnoffall").PerformClick());
+            Assert.InRange((double)DatabaseRow(coaxial)["Used_Hours"], 0, 1 / 3600.0);
+        }
+
+        [Fact]
+        public void ResetAndOnHoursNeedNoSubscriber()
+        {
+            LightInfo coaxial = new LightInfo(IlluminationTypes.Coaxial, IlluminationColors.White, 1);
+            FieldInfo changeEvent = typeof(OpticLifeTimeMonitor).GetField("LightLifeTimeChangeEvent", BindingFlags.NonPublic | BindingFlags.Instance);
+            object subscribers = changeEvent.GetValue(OpticLifeTimeMonitor.Instance);
+            changeEvent.SetValue(OpticLifeTimeMonitor.Instance, null);
+            try
+            {
+                ResetLifeTime(coaxial, "10000", "0", "90");
+                Assert.Equal(0.0, DatabaseRow(coaxial)["Used_Hours"]);
+                Light.Instance.SetIntensity(IlluminationTypes.Coaxial, IlluminationColors.White, 50, 0, 1);
+                Light.Instance.SetIntensity(IlluminationTypes.Coaxial, IlluminationColors.White, 0, 0, 1);
+            }
+            finally
+            {
+                changeEvent.SetValue(OpticLifeTimeMonitor.Instance, subscribers);
+            }
+            Thread.Sleep(2000);
+            Light.Instance.SetIntensity(IlluminationTypes.Coaxial, IlluminationColors.White, 0, 0, 1);
+            Assert.InRange((double)DatabaseRow(coaxial)["Used_Hours"], 0, 1 / 3600.0);
         }
 
         [Fact]

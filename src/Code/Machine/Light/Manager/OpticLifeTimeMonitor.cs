@@ -67,9 +67,10 @@ namespace Light
                 bool isSuccess = LifeTimeDatabaseAccess.UpdateLightLifeTime(lightLifeTime, UpdateLifeTimeOption.All);
                 if (isSuccess)
                 {
+                    lightOperationTime[lightLifeTime.LightInfo] = DateTime.Now;
                     ModifyLifeTimeDataTable(lightLifeTime, UpdateLifeTimeOption.All);
                 }
-                LightLifeTimeChangeEvent();
+                LightLifeTimeChangeEvent?.Invoke();
                 return isSuccess;
             }
         }
@@ -92,7 +93,7 @@ namespace Light
                         lightLifeTime.LastUsedTime = currentTime;
                         ModifyLifeTimeDataTable(lightLifeTime, UpdateLifeTimeOption.UsedHours | UpdateLifeTimeOption.LastUsedTime);
                         LifeTimeDatabaseAccess.UpdateLightLifeTime(lightLifeTime, UpdateLifeTimeOption.UsedHours | UpdateLifeTimeOption.LastUsedTime);
-                        LightLifeTimeChangeEvent();
+                        LightLifeTimeChangeEvent?.Invoke();
                     }
                     lightTurnOnStatus[lightInfo] = isTurnOn;
                 }
