@@ -89,8 +89,13 @@ namespace Light.Tests
         {
             LightInfo coaxial = new LightInfo(IlluminationTypes.Coaxial, IlluminationColors.White, 1);
             FieldInfo changeEvent = typeof(OpticLifeTimeMonitor).GetField("LightLifeTimeChangeEvent", BindingFlags.NonPublic | BindingFlags.Instance);
-            object subscribers = changeEvent.GetValue(OpticLifeTimeMonitor.Instance);
-            changeEvent.SetValue(OpticLifeTimeMonitor.Instance, null);
+            object subscribers = null;
+            LightWindow.Run(() =>
+            {
+                subscribers = changeEvent.GetValue(OpticLifeTimeMonitor.Instance);
+                changeEvent.SetValue(OpticLifeTimeMonitor.Instance, null);
+            });
+            Assert.NotNull(subscribers);
             try
             {
                 ResetLifeTime(coaxial, "10000", "0", "90");
