@@ -217,13 +217,13 @@ namespace Light
                                                 where typeof(IElecOutputDevice).IsAssignableFrom(obj)
                                                 select obj))
                             {
-                                if (t.Name == cellValues[(int)ParamIndex.Type].ToString())
+                                if (t.Name == cellValues[(int)ParamIndex.Type])
                                 {
                                     System.Reflection.ConstructorInfo constructorInfo = t.GetConstructor(new Type[] { typeof(string), typeof(string), typeof(uint), typeof(double), typeof(double) });
-                                    iLed.ElecOutputDevice = (IElecOutputDevice)constructorInfo.Invoke(new object[] { cellValues[(int)ParamIndex.IP].ToString(), cellValues[(int)ParamIndex.ComPort].ToString(), uint.Parse(cellValues[(int)ParamIndex.LightPort]), double.Parse(cellValues[(int)ParamIndex.MaxVoltage]), double.Parse(cellValues[(int)ParamIndex.LightLimitH]) });
-                                    this[(IlluminationTypes)Enum.Parse(typeof(IlluminationTypes), cellValues[(int)ParamIndex.IlluminationType].ToString()),
-                                        (IlluminationColors)Enum.Parse(typeof(IlluminationColors), cellValues[(int)ParamIndex.IlluminationColor].ToString()),
-                                        DataUtil.ParseInt(cellValues[(int)ParamIndex.index].ToString())] = iLed;
+                                    iLed.ElecOutputDevice = (IElecOutputDevice)constructorInfo.Invoke(new object[] { cellValues[(int)ParamIndex.IP], cellValues[(int)ParamIndex.ComPort], uint.Parse(cellValues[(int)ParamIndex.LightPort]), double.Parse(cellValues[(int)ParamIndex.MaxVoltage]), double.Parse(cellValues[(int)ParamIndex.LightLimitH]) });
+                                    this[(IlluminationTypes)Enum.Parse(typeof(IlluminationTypes), cellValues[(int)ParamIndex.IlluminationType]),
+                                        (IlluminationColors)Enum.Parse(typeof(IlluminationColors), cellValues[(int)ParamIndex.IlluminationColor]),
+                                        DataUtil.ParseInt(cellValues[(int)ParamIndex.index])] = iLed;
                                     break;
                                 }
                             }
@@ -308,7 +308,7 @@ namespace Light
             {
                 if (info.LightType == type && !list.Contains(info.LightColor))
                 {
-                    list.Add((IlluminationColors)info.LightColor);
+                    list.Add(info.LightColor);
                 }
             }
             return list.ToArray();

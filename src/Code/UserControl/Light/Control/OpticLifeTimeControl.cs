@@ -46,7 +46,7 @@ namespace Light
                 }
 
                 lightInfo.LightType = (IlluminationTypes)Enum.Parse(typeof(IlluminationTypes), txtLightType.Text, true);
-                lightInfo.LightIndex = int.Parse(txtLightIndex.Text.ToString());
+                lightInfo.LightIndex = int.Parse(txtLightIndex.Text);
                 lightInfo.LightColor = (IlluminationColors)Enum.Parse(typeof(IlluminationColors), txtLightColor.Text, true);
 
                 double limitHours = 0;
@@ -160,14 +160,14 @@ namespace Light
                 {
                     string lightType = grdOpticLifeTime.SelectedRows[0].Cells["colLightType"].Value.ToString();
                     int lightIndex = CommonLibrary.DataUtil.ParseInt(grdOpticLifeTime.SelectedRows[0].Cells["colLightIndex"].Value.ToString(), 0);
-                    string lightColor = grdOpticLifeTime.SelectedRows[0].Cells["colLightColor"].Value.ToString().ToString();
+                    string lightColor = grdOpticLifeTime.SelectedRows[0].Cells["colLightColor"].Value.ToString();
                     double limitHours = CommonLibrary.DataUtil.ParseDouble(grdOpticLifeTime.SelectedRows[0].Cells["colLimitHours"].Value.ToString(), 10000);
                     int alarmPercent = CommonLibrary.DataUtil.ParseInt(grdOpticLifeTime.SelectedRows[0].Cells["colAlarmPercent"].Value.ToString(), 90);
                     double usedHours = CommonLibrary.DataUtil.ParseDouble(grdOpticLifeTime.SelectedRows[0].Cells["colUsedHours"].Value.ToString(), 0);
 
                     txtLightType.Text = lightType;
                     txtLightIndex.Text = lightIndex.ToString();
-                    txtLightColor.Text = lightColor.ToString();
+                    txtLightColor.Text = lightColor;
                     txtLimitHours.Text = limitHours.ToString();
                     txtAlarmPercent.Text = alarmPercent.ToString();
                     txtUsedHours.Text = usedHours.ToString();
