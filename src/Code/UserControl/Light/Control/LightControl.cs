@@ -329,8 +329,8 @@ namespace Light
 
             if (info != null && LightStatusChanged != null)
             {
-                bool fanStatus = power > 0.0001 ? true : false;
-                LightStatusChanged(info, fanStatus);
+                bool isTurnOn = power > 0.0001;
+                LightStatusChanged(info, isTurnOn);
             }
         }
 
